@@ -1,0 +1,4 @@
+public static class Variables
+{
+    public static int currentMissionCount;
+}
