@@ -20,4 +20,12 @@ public class MissionObjectiveControllerTests
         Assert.StartsWith(expected, Run(args));
     }
 
+    [Fact]
+    public void PanelFadesOutOverSixSecondsFromFive()
+    {
+        var output = Run("HUMAN_KILLING 3");
+        Assert.Contains("5 s: 3 Humans, alpha 1.00", output);
+        Assert.Contains("8 s: 3 Humans, alpha 0.5", output);
+        Assert.Contains("12 s: 3 Humans, alpha 0.0", output);
+    }
 }

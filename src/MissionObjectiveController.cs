@@ -58,14 +58,10 @@ public class MissionObjectiveController : MonoBehaviour
     // Fades the canvas group's alpha towards the given value.
     private IEnumerator FadeTo(float aValue, float aTime)
     {
+        var alpha = GetComponent<CanvasGroup>().alpha;
         for (float t = 0.0f; t < 1.0f; t += Time.deltaTime / aTime)
         {
-            var alpha = GetComponent<CanvasGroup>().alpha;
-
-            // Lerps from the current alpha rather than the starting one, so each frame closes a
-            // growing share of the remaining gap. The loop ends after about aTime seconds.
-            alpha = Mathf.Lerp(alpha, aValue, t);
-            GetComponent<CanvasGroup>().alpha = alpha;
+            GetComponent<CanvasGroup>().alpha = Mathf.Lerp(alpha, aValue, t);
 
             yield return null;
         }
