@@ -27,9 +27,9 @@ namespace UnityEngine
     {
         public List<object> components = new();
         // Start runs as an Invoke due at once.
-        private List<(string name, float due)> invokes = new() { ("Start", 0f) };
+        private List<(string name, double due)> invokes = new() { ("Start", 0f) };
         private List<IEnumerator> coroutines = new();
-        private float time;
+        private double time;
 
         public T GetComponent<T>()
         {
